@@ -8,8 +8,6 @@ using System.Diagnostics;
 using Microsoft.Win32;
 using System.Text;
 using BRITETO.ProvideBase;
-using BRITETO.ControlsInfo;
-using BRITETO.EntLib.Extensions;
 using BRITETO.EntLib;
 using BRITETO.EntLib.Ports;
 using BRITETO.EntLib.Ports.USBPort;
@@ -721,6 +719,8 @@ namespace BRITETO.Printer.FunctionSimple
             CheckButtonRightsByPrinterType();
             IsGDS = GlobalConst.IsGDS.Contains(strPrinterName);
             P_GDS = new PrinterGDS(printer);
+            SetCurrentPort();
+            CapESC();
         }
 
         #region 显示记录的指令
@@ -1206,7 +1206,7 @@ namespace BRITETO.Printer.FunctionSimple
                 strDT = this.P_GDS.GetVal(PrinterGDS.PARA_factory_produce_time);
                 if (strDT.Length == 8)
                 {
-                    return string.Format(strDT, "yyyy-MM-dd");
+                    return DateTime.ParseExact(strDT, "yyyyMMdd", CultureInfo.InvariantCulture).ToString("yyyy-MM-dd");
                 }
 
                 return MyResources.ReciveDataError;
@@ -1229,7 +1229,7 @@ namespace BRITETO.Printer.FunctionSimple
                 return MyResources.ReciveDataError;
             }
 
-            if (GlobalConst.RalteFen.Contains(strPrinterName))
+            if (GlobalConst.DeliPrinter_Date.Contains(strPrinterName))
             {
                 byte[] buf = System.Text.Encoding.Default.GetBytes(strRecive);
                 // The first two digits minus 40 give the year in the 2000s, and the next two minus
@@ -1252,7 +1252,7 @@ namespace BRITETO.Printer.FunctionSimple
             // 得到年 周数转换
             DateTime dtprod;
 
-            if (GlobalConst.RalteFen.Contains(strPrinterName))
+            if (GlobalConst.DeliPrinter_Date.Contains(strPrinterName))
             {
                 dtprod = DateTime.Parse(strYear + "-" + strMon + "-01");
             }
