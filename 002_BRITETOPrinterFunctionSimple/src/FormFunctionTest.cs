@@ -1401,10 +1401,9 @@ namespace BRITETO.Printer.FunctionSimple
                 btnPrintText.Visible = false;
             }
 
-            if (GlobalConst.HLP_NIsbtnCLSLearnFlag.Contains(strPrinterName))
+            if (!GlobalConst.HLP_NIsbtnCLSLearnFlag.Contains(strPrinterName))
             {
-                // Unlike the other checks, membership in this list shows the button, and only in
-                // factory or dealer builds.
+                // Like IDSN, the button shows only in factory or dealer builds.
                 if (Program.ProgramType == "-Factory" || Program.ProgramType == "-Dealer")
                 {
                     btnCLSLearnFlag.Visible = true;
