@@ -102,7 +102,10 @@ namespace BRITETO.Tests
 
         public void Dispose()
         {
-            process.Kill();
+            if (!process.HasExited)
+            {
+                process.Kill();
+            }
         }
     }
 

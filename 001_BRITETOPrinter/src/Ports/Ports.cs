@@ -197,21 +197,34 @@ namespace BRITETO.EntLib.Ports
 
         public override void OpenPort()
         {
-            serial.Open();
-            stream = serial.BaseStream;
+            try
+            {
+                serial.Open();
+                stream = serial.BaseStream;
+            }
+            catch (IOException)
+            {
+                // A pseudo-terminal has no modem lines to set; it is used as a plain terminal.
+                stream = new FileStream(serial.PortName, FileMode.Open, FileAccess.ReadWrite, FileShare.ReadWrite, 1, false);
+            }
         }
 
         public override void ClosePort()
         {
-            stream = null;
             if (serial.IsOpen)
             {
+                stream = null;
                 serial.Close();
             }
+            base.ClosePort();
         }
 
         protected override int ReadOnce(byte[] buf, int offset, int count)
         {
+            if (!serial.IsOpen)
+            {
+                return UsbPrinterPort.PollRead((FileStream)stream, buf, offset, count, ReadTimeout);
+            }
             serial.ReadTimeout = ReadTimeout;
             try
             {
@@ -261,13 +274,18 @@ namespace BRITETO.EntLib.Ports.USBPort
 
         protected override int ReadOnce(byte[] buf, int offset, int count)
         {
-            // A device read blocks until data comes, so poll first to keep the read timeout.
-            PollFd[] fds = { new PollFd { fd = ((FileStream)stream).SafeFileHandle.DangerousGetHandle().ToInt32(), events = 1 } };
-            if (poll(fds, 1, ReadTimeout) <= 0)
+            return PollRead((FileStream)stream, buf, offset, count, ReadTimeout);
+        }
+
+        /// <summary>A device read blocks until data comes, so poll first to keep the timeout.</summary>
+        internal static int PollRead(FileStream fs, byte[] buf, int offset, int count, int timeout)
+        {
+            PollFd[] fds = { new PollFd { fd = fs.SafeFileHandle.DangerousGetHandle().ToInt32(), events = 1 } };
+            if (poll(fds, 1, timeout) <= 0)
             {
                 return 0;
             }
-            return stream.Read(buf, offset, count);
+            return fs.Read(buf, offset, count);
         }
     }
 }
