@@ -131,6 +131,7 @@ namespace BRITETO.Tests
         public readonly List<string> Messages = new List<string>();
         public readonly List<Form> Opened = new List<Form>();
         public readonly Queue<Action<Form>> Steps = new Queue<Action<Form>>();
+        public readonly List<string> Failures = new List<string>();
         private readonly HashSet<Form> handled = new HashSet<Form>();
         private readonly System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
 
@@ -155,11 +156,20 @@ namespace BRITETO.Tests
                 return;
             }
             Opened.Add(top);
-            if (Steps.Count > 0)
+            Action<Form> step = Steps.Count > 0 ? Steps.Dequeue() : f => { };
+            // Run outside the tick, so the timer still fires for the boxes the step opens.
+            top.BeginInvoke((MethodInvoker)(() =>
             {
-                Steps.Dequeue()(top);
-            }
-            top.Close();
+                try
+                {
+                    step(top);
+                }
+                catch (Exception ex)
+                {
+                    Failures.Add(ex.ToString());
+                }
+                top.Close();
+            }));
         }
 
         public void Dispose()
@@ -207,7 +217,12 @@ namespace BRITETO.Tests
 
         protected static T Get<T>(object owner, string field)
         {
-            return (T)owner.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(owner);
+            Type type = owner.GetType();
+            while (type.GetField(field, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance) == null)
+            {
+                type = type.BaseType;
+            }
+            return (T)type.GetField(field, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(owner);
         }
 
         protected ucPrinterListWithConfigure PrinterList => Get<ucPrinterListWithConfigure>(form, "ucPrinterListWithConfigure1");
@@ -244,6 +259,7 @@ namespace BRITETO.Tests
         public virtual void Dispose()
         {
             dialogs.Dispose();
+            Assert.Empty(dialogs.Failures);
             form?.Close();
             form?.Dispose();
             SetCulture("en-US");

@@ -37,7 +37,7 @@ namespace BRITETO.PrinterSetting
                 switch (protocol)
                 {
                     case "ESC":
-                        printer.WriteString("\x1b@" + text + "\n\x1bd\x03");
+                        printer.WriteString("\u001b@" + text + "\n\u001bd\u0003");
                         break;
                     case "ZPL":
                         printer.WriteString("^XA^FO20,20^A0N,30,30^FD" + text + "^FS^XZ\r\n");
