@@ -145,7 +145,7 @@ namespace BRITETO.Printer.UpdateBackGround
             }
             // Frames laid out as FormFunctionTest's X1 commands; an empty frame ends the file.
             int size = PacketSize();
-            for (int offset = 0; ; offset += size)
+            for (int offset = 0; ; )
             {
                 int len = Math.Min(size, data.Length - offset);
                 byte[] vprm = new byte[len];
@@ -163,7 +163,8 @@ namespace BRITETO.Printer.UpdateBackGround
                 {
                     break;
                 }
-                Progress(offset + len, data.Length);
+                offset += len;
+                Progress(offset, data.Length);
             }
         }
     }
