@@ -8,6 +8,12 @@ namespace BRITETO.Tests
 {
     public class PrinterTests : WindowTest
     {
+        static PrinterTests()
+        {
+            // The driver records its version in the registry; the information tab reads it.
+            Process.Start("mono", "\"" + Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "DriverStandIn.exe") + "\" 2.5.1").WaitForExit();
+        }
+
         private string Label(string name) => Get<Label>(form, name).Text;
 
         private void ShowInformationTab() => Get<TabControl>(form, "tabPrinter").SelectedIndex = 1;
@@ -55,7 +61,6 @@ namespace BRITETO.Tests
         [Fact]
         public void InformationTabReadsDateMileageAndVersionsFromThePrinter()
         {
-            Process.Start("mono", "\"" + Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "DriverStandIn.exe") + "\" 2.5.1").WaitForExit();
             using (StandIn printer = new StandIn("{\"serial_no\": \"G42-3150001\", \"mileage\": 12345, \"version\": [1, 2, 7]}"))
             {
                 Open();
