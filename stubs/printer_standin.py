@@ -157,6 +157,7 @@ class Session:
                     if self.starts(prefix):
                         self.flush_raw()
                         self.buf = self.buf[len(prefix):]
+                        self.command = prefix
                         handler(self, name)
                         break
                 else:
@@ -167,7 +168,7 @@ class Session:
 
     # Handlers: each gets the command's name once its prefix is taken from the stream.
     def done(self, name):
-        self.p.log(name)
+        self.p.log(name, self.command.hex(" "))
 
     def reply_mileage(self, name):
         self.p.log(name)

@@ -19,19 +19,19 @@ namespace BRITETO.Tests
         private void ShowInformationTab() => Get<TabControl>(form, "tabPrinter").SelectedIndex = 1;
 
         [Theory]
-        [InlineData("TP805", "TSPL", "btnPrintConfigInfo", "CONFIG_PAGE")]
-        [InlineData("HLP106B", "ESC", "btnPrintConfigInfo", "CONFIG_PAGE ESC")]
-        [InlineData("KM-1100", "TSPL", "btnPrintConfigInfo", "CONFIG_PAGE ZPL")]
+        [InlineData("TP805", "TSPL", "btnPrintConfigInfo", "CONFIG_PAGE 53 45 4c 46 54 45 53 54 0d 0a")]
+        [InlineData("HLP106B", "ESC", "btnPrintConfigInfo", "CONFIG_PAGE ESC 1d 28 41 02 00 00 02")]
+        [InlineData("KM-1100", "TSPL", "btnPrintConfigInfo", "CONFIG_PAGE ZPL 7e 57 43 0d 0a")]
         [InlineData("DL-X1", "TSPL", "btnPrintConfigInfo", "X1_FRAME configuration page CRC ok")]
-        [InlineData("DL-X3", "TSPL", "btnPrintConfigInfo", "CONFIG_PAGE X3")]
+        [InlineData("DL-X3", "TSPL", "btnPrintConfigInfo", "CONFIG_PAGE X3 1b 1b 00")]
         [InlineData("HT300", "TSPL", "btnPrintConfigInfo", "GDS_DO configuration_page")]
-        [InlineData("HLP106B", "TSPL", "btnStartLearn", "SENSOR_LEARN")]
-        [InlineData("KM-1100", "TSPL", "btnStartLearn", "SENSOR_LEARN ZPL")]
-        [InlineData("TP805", "TSPL", "btnFactorySetting", "FACTORY_RESET")]
+        [InlineData("HLP106B", "TSPL", "btnStartLearn", "SENSOR_LEARN 5a 5a 5a 4c 45 41 52 4e 0d 0a")]
+        [InlineData("KM-1100", "TSPL", "btnStartLearn", "SENSOR_LEARN ZPL 7e 4a 43 0d 0a")]
+        [InlineData("TP805", "TSPL", "btnFactorySetting", "FACTORY_RESET 1b 21 52")]
         [InlineData("DL-X1", "TSPL", "btnFactorySetting", "X1_FRAME factory reset CRC ok")]
-        [InlineData("DL-X3", "TSPL", "btnLabelPosition", "LABEL_POSITION")]
-        [InlineData("KM-100", "TSPL", "btnBlockPrint", "DOT_TEST")]
-        [InlineData("KM-1100", "TSPL", "btnRestoreKey", "RESTORE_KEY ZPL")]
+        [InlineData("DL-X3", "TSPL", "btnLabelPosition", "LABEL_POSITION 1d 66 ff ff")]
+        [InlineData("KM-100", "TSPL", "btnBlockPrint", "DOT_TEST 5a 5a 5a 44 45 4e 53 49 54 59 54 53 54 0d 0a")]
+        [InlineData("KM-1100", "TSPL", "btnRestoreKey", "RESTORE_KEY ZPL 5e 58 41 7e 46 41 52 2c 4b 5e 58 5a 0d 0a")]
         public void SettingsTabActionReachesThePrinter(string model, string protocol, string button, string logged)
         {
             using (StandIn printer = new StandIn("{\"protocol\": \"" + protocol + "\"}"))
@@ -118,7 +118,7 @@ namespace BRITETO.Tests
                 Open();
                 AddPrinter("G42", portType, printer.Pty + suffix);
                 Click("btnPrintConfigInfo");
-                printer.Expect("CONFIG_PAGE");
+                printer.Expect("CONFIG_PAGE 53 45 4c 46 54 45 53 54 0d 0a");
                 ShowInformationTab();
                 Assert.Empty(errors.Messages);
                 Assert.Equal("V 1.3.0", Label("lblFirmwareVer"));
