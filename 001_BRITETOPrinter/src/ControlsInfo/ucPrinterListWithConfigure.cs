@@ -12,7 +12,7 @@ namespace BRITETO.ControlsInfo.Res
     /// </summary>
     public partial class ucPrinterListWithConfigure : UserControl
     {
-        public static string PrinterFile = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Printers.xml");
+        public static readonly string PrinterFile = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Printers.xml");
 
         public DataTable dtPrinters;
 
