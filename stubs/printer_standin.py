@@ -366,11 +366,7 @@ COMMANDS = [
 ]
 
 
-def serve_tcp(printer, host, port):
-    server = socket.socket()
-    server.setsockopt(socket.SOL_SOCKET, socket.SO_REUSEADDR, 1)
-    server.bind((host, port))
-    server.listen(5)
+def serve_tcp(printer, server):
     while True:
         conn, _ = server.accept()
 
@@ -390,13 +386,17 @@ def serve_tcp(printer, host, port):
                          daemon=True).start()
 
 
-def serve_pty(printer, link):
+def open_pty(link):
+    """A pseudo-terminal in raw mode, with link pointing at the end the program opens."""
     master, slave = os.openpty()
     tty.setraw(slave)
     if os.path.lexists(link):
         os.remove(link)
     os.symlink(os.ttyname(slave), link)
+    return master, slave
 
+
+def serve_pty(printer, master):
     def recv(timeout):
         if not select.select([master], [], [], timeout)[0]:
             return b""
@@ -405,7 +405,7 @@ def serve_pty(printer, link):
     def send(data):
         os.write(master, data)
 
-    # The slave stays open here so the terminal lives on between the program's opens.
+    # The slave end stays open here so the terminal lives on between the program's opens.
     Session(printer, recv, send).run()
 
 
@@ -418,10 +418,15 @@ def main():
     ap.add_argument("--state", help="state file (default: DIR/state.json)")
     args = ap.parse_args()
     printer = Printer(args.state or os.path.join(args.dir, "state.json"), args.dir)
+    server = socket.socket()
+    server.setsockopt(socket.SOL_SOCKET, socket.SO_REUSEADDR, 1)
+    server.bind((args.host, args.port))
+    server.listen(5)
     if args.pty:
-        threading.Thread(target=serve_pty, args=(printer, args.pty), daemon=True).start()
+        master, _slave = open_pty(args.pty)
+        threading.Thread(target=serve_pty, args=(printer, master), daemon=True).start()
     print("printer stand-in on %s:%d%s" % (args.host, args.port, " and " + args.pty if args.pty else ""), flush=True)
-    serve_tcp(printer, args.host, args.port)
+    serve_tcp(printer, server)
 
 
 if __name__ == "__main__":
