@@ -224,9 +224,9 @@ class Session:
 
     def text(self, name):
         line = self.line()
-        # TSPL: TEXT x,y,"font",rot,xm,ym,"text"   CPCL: TEXT font size x y text
-        m = re.search(r'"([^"]*)"$', line)
-        text = m.group(1) if m else line.split(" ", 4)[-1]
+        # TSPL: TEXT x,y,"font",rot,xm,ym,"text" (a " in text as \["])   CPCL: TEXT font size x y text
+        m = re.match(r'\d+,\d+,"[^"]*",\d+,\d+,\d+,"((?:\\\["\]|[^"])*)"$', line)
+        text = m.group(1).replace('\\["]', '"') if m else line.split(" ", 4)[-1]
         self.page.append(text)
         self.p.log(name, text)
 

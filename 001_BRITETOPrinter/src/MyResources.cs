@@ -58,5 +58,7 @@ namespace BRITETO.Printer
         public static string btnSet => ResourceManager.GetString("btnSet");
         public static string FormAbout => ResourceManager.GetString("FormAbout");
         public static string lblVersion => ResourceManager.GetString("lblVersion");
+        public static string Error => ResourceManager.GetString("Error");
+        public static string btnOK => ResourceManager.GetString("btnOK");
     }
 }

@@ -719,8 +719,8 @@ namespace BRITETO.Printer.FunctionSimple
             CheckButtonRightsByPrinterType();
             IsGDS = GlobalConst.IsGDS.Contains(strPrinterName);
             P_GDS = new PrinterGDS(printer);
-            SetCurrentPort();
             CapESC();
+            SetCurrentPort();
         }
 
         #region 显示记录的指令
@@ -847,7 +847,7 @@ namespace BRITETO.Printer.FunctionSimple
 
             // Every process named DALNERIXServer is killed. _serverKilled records this so
             // FormClosed starts the server again.
-            Process[] aa = System.Diagnostics.Process.GetProcesses();
+            Process[] aa = System.Diagnostics.Process.GetProcessesByName("DALNERIXServer");
             foreach (Process p in aa)
             {
                 if (p.ProcessName == "DALNERIXServer")

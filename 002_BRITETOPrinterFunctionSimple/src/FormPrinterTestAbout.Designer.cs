@@ -44,7 +44,7 @@ namespace BRITETO.Printer.FunctionSimple
             this.btnOK.Location = new System.Drawing.Point(200, 100);
             this.btnOK.Name = "btnOK";
             this.btnOK.Size = new System.Drawing.Size(80, 28);
-            this.btnOK.Text = "OK";
+            this.btnOK.Text = BRITETO.Printer.MyResources.btnOK;
             this.btnOK.Click += new System.EventHandler(this.btnOK_Click);
             // 
             // FormPrinterTestAbout

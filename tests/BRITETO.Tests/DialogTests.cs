@@ -20,22 +20,22 @@ namespace BRITETO.Tests
                     TextBox idsn = Get<TextBox>(f, "txtIDSN");
                     shown = idsn.Text;
                     TypeAndPress("txtIDSN", "", "btnWrite")(f);
-                    TypeAndPress("txtIDSN", "NEW-0002", "btnWrite")(f);
+                    TypeAndPress("txtIDSN", "编号甲01", "btnWrite")(f);
                     readBack = idsn.Text;
                 });
                 Click("btnIDSN");
                 Assert.Equal("OLD-0001", shown);
                 Assert.Equal(new[] { MyResources.IDSNEmpty }, dialogs.Messages);
-                Assert.Equal("NEW-0002", readBack);
-                Assert.Equal("NEW-0002", printer.State("serial_no"));
+                Assert.Equal("编号甲01", readBack);
+                printer.Expect("SET_IDSN 编号甲01");
             }
         }
 
         [Theory]
-        [InlineData("TP805", "TSPL", "PRINT hello")]
-        [InlineData("G42", "ESC", "PRINT hello")]
-        [InlineData("G42", "TSPL", "PRINT hello")]
-        [InlineData("KM-1100", "TSPL", "PRINT hello")]
+        [InlineData("TP805", "TSPL", "PRINT Size 4\" label")]
+        [InlineData("G42", "ESC", "PRINT Size 4\" label")]
+        [InlineData("G42", "TSPL", "PRINT Size 4\" label")]
+        [InlineData("KM-1100", "TSPL", "PRINT Size 4\" label")]
         [InlineData("HM-A300", "TSPL", "CPCL_LABEL 200 200 100 1")]
         public void PrintTextPrintsInThePrintersLanguage(string model, string protocol, string logged)
         {
@@ -43,10 +43,10 @@ namespace BRITETO.Tests
             {
                 Open();
                 AddPrinter(model, "TCPIP", printer.Tcp);
-                dialogs.Steps.Enqueue(TypeAndPress("txtText", "hello", "btnPrint"));
+                dialogs.Steps.Enqueue(TypeAndPress("txtText", "Size 4\" label", "btnPrint"));
                 Click("btnPrintText");
                 printer.Expect(logged);
-                printer.Expect("PRINT hello");
+                printer.Expect("PRINT Size 4\" label");
                 Assert.Empty(errors.Messages);
             }
         }

@@ -138,15 +138,19 @@ namespace BRITETO.Tests
         }
 
         [Fact]
-        public void UnreachablePrinterEndsInAnErrorMessage()
+        public void UnreachablePrinterEndsInAnErrorMessageAndIsAskedItsLanguageAgain()
         {
-            using (StandIn printer = new StandIn())
+            StandIn gone = new StandIn();
+            gone.Dispose();
+            Open();
+            AddPrinter("G42", "TCPIP", gone.Tcp);
+            Click("btnPrintConfigInfo");
+            Assert.Single(errors.Messages);
+            using (StandIn printer = new StandIn("{\"protocol\": \"ESC\"}", gone.Port))
             {
-                printer.Dispose();
-                Open();
-                AddPrinter("TP805", "TCPIP", printer.Tcp);
                 Click("btnPrintConfigInfo");
-                Assert.Single(errors.Messages);
+                printer.Expect("GET_PROTOCOL");
+                printer.Expect("CONFIG_PAGE ESC 1d 28 41 02 00 00 02");
             }
         }
 

@@ -30,14 +30,15 @@ namespace BRITETO.Tests
         public readonly int Port;
         private readonly Process process;
 
-        public StandIn(string stateJson = null)
+        /// <summary>Port 0 takes a free one.</summary>
+        public StandIn(string stateJson = null, int port = 0)
         {
             Directory.CreateDirectory(Folder);
             if (stateJson != null)
             {
                 File.WriteAllText(Path.Combine(Folder, "state.json"), stateJson);
             }
-            TcpListener free = new TcpListener(IPAddress.Loopback, 0);
+            TcpListener free = new TcpListener(IPAddress.Loopback, port);
             free.Start();
             Port = ((IPEndPoint)free.LocalEndpoint).Port;
             free.Stop();
@@ -105,6 +106,7 @@ namespace BRITETO.Tests
             if (!process.HasExited)
             {
                 process.Kill();
+                process.WaitForExit();
             }
         }
     }

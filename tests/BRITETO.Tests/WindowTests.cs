@@ -1,6 +1,8 @@
 using System.Drawing;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using BRITETO.ControlsInfo.Res;
 using BRITETO.Printer;
 using BRITETO.Printer.FunctionSimple;
 using Xunit;
@@ -49,6 +51,33 @@ namespace BRITETO.Tests
             form.Close();
             Open(keepList: true);
             Assert.Equal("KM-1100 | TCPIP | 127.0.0.1:9100", PrinterList.lstPrinter.Text);
+        }
+
+        [Fact]
+        public void PrinterRemovedInTheConfigureDialogIsGoneFromBothListsAndTheFile()
+        {
+            Open();
+            AddPrinter("TP805", "TCPIP", "127.0.0.1:9101");
+            AddPrinter("G42", "TCPIP", "127.0.0.1:9102");
+            AddPrinter("KM-1100", "TCPIP", "127.0.0.1:9103");
+            PrinterList.dtPrinters.WriteXml(ucPrinterListWithConfigure.PrinterFile, System.Data.XmlWriteMode.WriteSchema);
+            form.Close();
+            Open(keepList: true);
+            PrinterList.lstPrinter.SelectedIndex = 2;
+            int left = 0;
+            dialogs.Steps.Enqueue(f =>
+            {
+                Get<ListBox>(f, "lstList").SelectedIndex = 0;
+                Get<Button>(f, "btnRemove").PerformClick();
+                Application.DoEvents();
+                left = f.Visible ? Get<ListBox>(f, "lstList").Items.Count : -1;
+            });
+            Get<Button>(PrinterList, "btnConfigure").PerformClick();
+
+            Assert.Empty(errors.Messages);
+            Assert.Equal(2, left);
+            Assert.Equal(2, PrinterList.lstPrinter.Items.Count);
+            Assert.DoesNotContain("TP805", File.ReadAllText(ucPrinterListWithConfigure.PrinterFile));
         }
 
         [Fact]

@@ -3,6 +3,7 @@ using System.Data;
 using System.IO;
 using System.Windows.Forms;
 using BRITETO.EntLib.Ports;
+using BRITETO.Printer;
 
 namespace BRITETO.ControlsInfo.Res
 {
@@ -43,7 +44,14 @@ namespace BRITETO.ControlsInfo.Res
 
         private DataRow CurrentRow
         {
-            get { return ((DataRowView)lstPrinter.SelectedItem).Row; }
+            get
+            {
+                if (!SelectedPrinter())
+                {
+                    throw new InvalidOperationException(MyResources.choicePrinter);
+                }
+                return ((DataRowView)lstPrinter.SelectedItem).Row;
+            }
         }
 
         public IPortSettings GetCurrentPortSettings()
@@ -63,10 +71,14 @@ namespace BRITETO.ControlsInfo.Res
 
         private void btnConfigure_Click(object sender, EventArgs e)
         {
+            // The dialog edits the table this list shows: while it is open, a removed row moves
+            // the selection before the list has caught up, so the change is raised once after it.
+            lstPrinter.SelectedIndexChanged -= lstPrinter_SelectedIndexChanged;
             using (FormPrinterConfigure f = new FormPrinterConfigure(dtPrinters))
             {
                 f.ShowDialog(this);
             }
+            lstPrinter.SelectedIndexChanged += lstPrinter_SelectedIndexChanged;
             dtPrinters.WriteXml(PrinterFile, XmlWriteMode.WriteSchema);
             // A change of the selected row's port or model is a change of printer too.
             PrinterListChanged?.Invoke(this, e);

@@ -39,7 +39,7 @@ namespace BRITETO.EntLib
         {
             if (data.Action == ExceptionAction.ErrorMsgBox)
             {
-                MessageBox.Show(data.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(data.Message, BRITETO.Printer.MyResources.Error, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
     }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Text;
 using BRITETO.EntLib.Ports;
 
@@ -151,13 +152,14 @@ namespace BRITETO.Printer
         /// <summary>Reads one reply line; the line end is dropped. Empty when nothing came.</summary>
         public string ReadLine()
         {
-            StringBuilder sb = new StringBuilder();
+            List<byte> line = new List<byte>();
             byte[] buf = new byte[1];
             while (port.ReadData(buf, 0, 1, false) == 1 && buf[0] != '\n')
             {
-                sb.Append((char)buf[0]);
+                line.Add(buf[0]);
             }
-            return sb.ToString().TrimEnd('\r');
+            // In the encoding WriteString writes.
+            return Encoding.UTF8.GetString(line.ToArray()).TrimEnd('\r');
         }
 
         /// <summary>Sends a query and returns the line the printer answers.</summary>

@@ -46,7 +46,8 @@ namespace BRITETO.PrinterSetting
                         printer.WriteString("! 0 200 200 100 1\r\nTEXT 4 0 20 20 " + text + "\r\nPRINT\r\n");
                         break;
                     default:
-                        printer.WriteString("CLS\r\nTEXT 20,20,\"3\",0,1,1,\"" + text + "\"\r\nPRINT 1\r\n");
+                        // TSPL writes a double quote inside a string as \["].
+                        printer.WriteString("CLS\r\nTEXT 20,20,\"3\",0,1,1,\"" + text.Replace("\"", "\\[\"]") + "\"\r\nPRINT 1\r\n");
                         break;
                 }
             }
