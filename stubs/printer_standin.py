@@ -11,6 +11,7 @@ every command it receives in commands.log.
                                      [--state FILE] [--dir printer-standin]
 """
 import argparse
+import binascii
 import json
 import os
 import re
@@ -20,6 +21,7 @@ import struct
 import threading
 import time
 import tty
+import zlib
 
 DEFAULT_STATE = {
     "model": "HLP106B",
@@ -35,25 +37,18 @@ DEFAULT_STATE = {
 
 X1_SEED = 0x35769521
 X1_CONFIG_PAGE, X1_FACTORY_RESET, X1_UPDATE = 27, 34, 0x30
+QUIET = 1.0  # seconds without a byte that end raw data
 
 
 def crc32_update(crc, data):
-    """CRC-32 (reflected polynomial 0xEDB88320) continued from crc, as the X1 frames carry."""
-    for b in data:
-        crc ^= b
-        for _ in range(8):
-            crc = (crc >> 1) ^ 0xEDB88320 if crc & 1 else crc >> 1
-    return crc
+    """CRC-32 (reflected polynomial 0xEDB88320) continued from crc, as the X1 frames carry:
+    zlib's CRC-32 without its inversions."""
+    return zlib.crc32(data, crc ^ 0xFFFFFFFF) ^ 0xFFFFFFFF
 
 
 def crc16(data):
-    crc = 0
-    for b in data:
-        crc ^= b << 8
-        for _ in range(8):
-            crc = ((crc << 1) ^ 0x1021) if crc & 0x8000 else crc << 1
-        crc &= 0xFFFF
-    return crc
+    """CRC-16/XMODEM (polynomial 0x1021, start 0), as the YModem blocks carry."""
+    return binascii.crc_hqx(data, 0)
 
 
 class Printer:
@@ -105,7 +100,6 @@ class Session:
         self.recv = recv          # recv(timeout) -> bytes, b"" on timeout; raises Closed
         self.send = send
         self.buf = b""
-        self.pending_raw = b""
         self.page = []
 
     def fill(self, n, timeout=10.0):
@@ -142,11 +136,15 @@ class Session:
     def line(self):
         return self.until(b"\r\n").decode("utf-8", "replace")
 
-    def flush_raw(self):
-        if self.pending_raw:
-            self.p.raw(self.pending_raw)
-            self.p.log("RAW", "%d bytes" % len(self.pending_raw))
-            self.pending_raw = b""
+    def raw(self):
+        """Bytes that start no command begin raw data, which runs on until the line goes quiet."""
+        data, self.buf = self.buf, b""
+        try:
+            while self.fill(1, QUIET):
+                data, self.buf = data + self.buf, b""
+        finally:
+            self.p.raw(data)
+            self.p.log("RAW", "%d bytes" % len(data))
 
     def run(self):
         try:
@@ -155,16 +153,14 @@ class Session:
                     continue
                 for prefix, name, handler in COMMANDS:
                     if self.starts(prefix):
-                        self.flush_raw()
                         self.buf = self.buf[len(prefix):]
                         self.command = prefix
                         handler(self, name)
                         break
                 else:
-                    self.pending_raw += self.buf[:1]
-                    self.buf = self.buf[1:]
+                    self.raw()
         except Closed:
-            self.flush_raw()
+            pass
 
     # Handlers: each gets the command's name once its prefix is taken from the stream.
     def done(self, name):
@@ -264,13 +260,14 @@ class Session:
         self.p.store("firmware.bin", self.take(size))
 
     def x1_frame(self, name):
-        head = self.take(4)
-        cmd, length = head[0], struct.unpack("<H", head[2:4])[0]
-        payload = self.take(length)
-        crc = struct.unpack("<I", self.take(4))[0]
-        if self.take(1) != b"\x03" or crc != crc32_update(X1_SEED, payload):
-            self.p.log(name, "cmd %d CRC error" % cmd)
-            return
+        """0x02, command, 0, length, payload, CRC-32, 0x03; a frame that does not fit is raw data."""
+        length = struct.unpack("<H", self.buf[2:4])[0] if self.fill(4, QUIET) else -1
+        if length < 0 or not self.fill(length + 9, QUIET) or self.buf[length + 8] != 3 or \
+                struct.unpack("<I", self.buf[length + 4:length + 8])[0] != crc32_update(X1_SEED, self.buf[4:length + 4]):
+            self.buf = self.command + self.buf
+            return self.raw()
+        cmd, payload = self.buf[0], self.buf[4:length + 4]
+        self.buf = self.buf[length + 9:]
         label = {X1_CONFIG_PAGE: "configuration page", X1_FACTORY_RESET: "factory reset",
                  X1_UPDATE: "update %d bytes" % length}.get(cmd, "cmd %d" % cmd)
         self.p.log(name, label + " CRC ok")
@@ -284,13 +281,14 @@ class Session:
         """YModem receiver: stores the file named in block 0."""
         self.p.log(name)
         self.send(b"C")
-        file_name, size, data = None, 0, b""
+        file_name, size, data, eot = None, 0, b"", False
         while True:
             if not self.fill(1):
                 self.p.log("YMODEM", "timeout")
                 return
             first = self.take(1)[0]
             if first == 0x04:  # EOT
+                eot = True
                 self.send(b"\x06C")
                 continue
             block_len = 1024 if first == 0x02 else 128
@@ -304,7 +302,7 @@ class Session:
                 parts = block.split(b"\0")
                 file_name, size = parts[0].decode(), int(parts[1].split(b" ")[0])
                 self.send(b"\x06C")
-            elif seq == 0:
+            elif seq == 0 and eot:  # block numbers wrap: only the block 0 after EOT ends the batch
                 self.send(b"\x06")
                 self.p.store(file_name, data[:size])
                 return
@@ -405,8 +403,10 @@ def serve_pty(printer, master):
     def send(data):
         os.write(master, data)
 
-    # The slave end stays open here so the terminal lives on between the program's opens.
-    Session(printer, recv, send).run()
+    # The slave end stays open here so the terminal lives on between the program's opens; a
+    # session that ends (a command that stalled) is followed by a new one, as on TCP.
+    while True:
+        Session(printer, recv, send).run()
 
 
 def main():

@@ -1,3 +1,4 @@
+using System;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
@@ -8,7 +9,10 @@ namespace BRITETO.Tests
 {
     public class UpdateTests : WindowTest
     {
-        private static readonly byte[] Firmware = Enumerable.Range(0, 3000).Select(i => (byte)('A' + i % 26)).ToArray();
+        // Random bytes, as firmware is, over several hundred YModem blocks; the first byte starts
+        // an X1 frame that does not fit.
+        private static readonly Random Seeded = new Random(1);
+        private static readonly byte[] Firmware = Enumerable.Range(0, 600 * 1024).Select(i => i == 0 ? (byte)0x02 : (byte)Seeded.Next(256)).ToArray();
 
         [Theory]
         [InlineData("DL-X3", "USB", "fw.bin")]
