@@ -736,15 +736,14 @@ namespace BRITETO.Printer.FunctionSimple
 
         /// <summary>
         /// When the event brings no bytes, up to 16 are read from the port instead. The first chunk
-        /// after SetCurrentPort becomes dataReceived.
+        /// after SetCurrentPort becomes dataReceived; later chunks are appended to it.
         /// </summary>
         private void DataReceivedAction(byte[] data)
         {
             byte[] buf = new byte[16];
-            int n = currentPort.ReadData(buf, 0, 16, true);
             if (data == null || data.Length == 0)
             {
-                currentPort.ReadData(buf, 0, 16, true);
+                int n = currentPort.ReadData(buf, 0, 16, true);
                 data = new byte[n];
                 for (int i = 0; i < n; i++)
                 {
@@ -766,6 +765,7 @@ namespace BRITETO.Printer.FunctionSimple
             {
                 temp[(dataReceived.Length + i)] = data[i];
             }
+            dataReceived = temp;
         }
 
         private void port_ErrorReceived(object sender, EventArgs e)
@@ -1462,7 +1462,7 @@ namespace BRITETO.Printer.FunctionSimple
                 {
                     // The executable path is taken from the machine-wide Run key. The server is
                     // started from that folder, which also becomes its working directory.
-                    string path = runKey.GetValue("HPRTYDYZSServer").ToString();
+                    string path = runKey.GetValue("HPRTYDYZSServer") as string;
                     if (File.Exists(path))
                     {
                         path = Path.GetDirectoryName(path) + @"\";

@@ -1,10 +1,14 @@
+using System;
+using System.Diagnostics;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using BRITETO.ControlsInfo.Res;
 using BRITETO.Printer;
 using BRITETO.Printer.FunctionSimple;
+using Microsoft.Win32;
 using Xunit;
 
 namespace BRITETO.Tests
@@ -86,6 +90,23 @@ namespace BRITETO.Tests
             Open();
             Click("btnPrintConfigInfo");
             Assert.Equal(new[] { MyResources.choicePrinter }, dialogs.Messages);
+        }
+
+        [Fact]
+        public void WindowStopsTheServerAndClosesWhenTheRunKeyLacksItsPath()
+        {
+            string server = Path.Combine(Path.GetTempPath(), "DALNERIXServer");
+            File.Copy("/bin/sleep", server, true);
+            Process running = Process.Start(server, "60");
+            Registry.LocalMachine.CreateSubKey(@"Software\Microsoft\Windows\CurrentVersion\Run").Close();
+            Open();
+            Assert.True(running.WaitForExit(5000));
+            Exception thrown = null;
+            ThreadExceptionEventHandler keep = (s, e) => thrown = e.Exception;
+            Application.ThreadException += keep;
+            form.Close();
+            Application.ThreadException -= keep;
+            Assert.Null(thrown);
         }
 
         [Fact]
