@@ -220,11 +220,12 @@ namespace BRITETO.Tests
         protected static T Get<T>(object owner, string field)
         {
             Type type = owner.GetType();
-            while (type.GetField(field, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance) == null)
+            FieldInfo found;
+            while ((found = type.GetField(field, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance)) == null)
             {
                 type = type.BaseType;
             }
-            return (T)type.GetField(field, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(owner);
+            return (T)found.GetValue(owner);
         }
 
         protected ucPrinterListWithConfigure PrinterList => Get<ucPrinterListWithConfigure>(form, "ucPrinterListWithConfigure1");
