@@ -75,8 +75,6 @@ namespace BRITETO.Printer.FunctionSimple
         {
             InitializeComponent();
 
-            string strTemp = System.Threading.Thread.CurrentThread.CurrentUICulture.Name;
-
             this.ucPrinterListWithConfigure1.PrinterListChanged += new EventHandler(PrinterListChanged);
 
             Program.isRun = false;
@@ -805,19 +803,16 @@ namespace BRITETO.Printer.FunctionSimple
 
         private void englishToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            string culture = "en-US";
-            CurrentCulture(culture);
+            CurrentCulture("en-US");
         }
 
         private void chineseToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            string culture = "zh-CN"; ;
-            CurrentCulture(culture);
+            CurrentCulture("zh-CN");
         }
 
         private void helpDocumentationToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            string culture = Thread.CurrentThread.CurrentUICulture.Name.ToString();
         }
 
         private void aboutToolStripMenuItem_Click(object sender, EventArgs e)
@@ -1231,7 +1226,6 @@ namespace BRITETO.Printer.FunctionSimple
 
             if (GlobalConst.DeliPrinter_Date.Contains(strPrinterName))
             {
-                byte[] buf = System.Text.Encoding.Default.GetBytes(strRecive);
                 // The first two digits minus 40 give the year in the 2000s, and the next two minus
                 // 40 give the month. For example "64" and "47" give 2024 and 7.
                 strYear = "20" + (int.Parse(strRecive.Substring(0, 2)) - 40).ToString();
