@@ -741,7 +741,7 @@ namespace BRITETO.Printer.FunctionSimple
             byte[] buf = new byte[16];
             if (data == null || data.Length == 0)
             {
-                int n = currentPort.ReadData(buf, 0, 16, true);
+                int n = currentPort.ReadData(buf, 0, buf.Length, true);
                 data = new byte[n];
                 for (int i = 0; i < n; i++)
                 {
@@ -1095,7 +1095,7 @@ namespace BRITETO.Printer.FunctionSimple
                         byte[] DataReceived = new byte[4];
                         // Any count above 0 is accepted. Bytes that did not arrive stay 0 in the
                         // buffer.
-                        if (printer.ReadData(ref DataReceived, 0, 4, 3) > 0)
+                        if (printer.ReadData(ref DataReceived, 0, DataReceived.Length, 3) > 0)
                         {
                             // Four bytes, most significant first: 00 01 86 A0 gives 100000.
                             long iConut = DataReceived[0] * 256 * 256 * 256 + DataReceived[1] * 256 * 256 + DataReceived[2] * 256 + DataReceived[3];
