@@ -116,10 +116,10 @@ namespace BRITETO.Printer.FunctionSimple
                 {
                     SetCurrentPrinter();
                 }
-                string strTemp = ucPrinterListWithConfigure1.lstPrinter.SelectedValue.ToString().Trim();
+                string strID = ucPrinterListWithConfigure1.lstPrinter.SelectedValue.ToString().Trim();
                 // Single quotes are doubled so the ID cannot break the DataTable.Select filter. If
                 // no row matches, [0] throws, and the catch below reports it.
-                DataRow dr = ucPrinterListWithConfigure1.dtPrinters.Select("ID='" + strTemp.Replace("'", "''") + "'")[0];
+                DataRow dr = ucPrinterListWithConfigure1.dtPrinters.Select("ID='" + strID.Replace("'", "''") + "'")[0];
                 isSupportBidi = printer.SupportBidi;
 
                 if (sender == btnPrintConfigInfo)
@@ -842,8 +842,8 @@ namespace BRITETO.Printer.FunctionSimple
 
             // Every process named DALNERIXServer is killed. _serverKilled records this so
             // FormClosed starts the server again.
-            Process[] aa = System.Diagnostics.Process.GetProcessesByName("DALNERIXServer");
-            foreach (Process p in aa)
+            Process[] processes = System.Diagnostics.Process.GetProcessesByName("DALNERIXServer");
+            foreach (Process p in processes)
             {
                 if (p.ProcessName == "DALNERIXServer")
                 {
@@ -1098,20 +1098,20 @@ namespace BRITETO.Printer.FunctionSimple
                         if (printer.ReadData(ref DataReceived, 0, DataReceived.Length, 3) > 0)
                         {
                             // Four bytes, most significant first: 00 01 86 A0 gives 100000.
-                            long iConut = DataReceived[0] * 256 * 256 * 256 + DataReceived[1] * 256 * 256 + DataReceived[2] * 256 + DataReceived[3];
+                            long count = DataReceived[0] * 256 * 256 * 256 + DataReceived[1] * 256 * 256 + DataReceived[2] * 256 + DataReceived[3];
                             if (GlobalConst.IsbtnHeadLength_mm.Contains(strPrinterName))
                             {
                                 // For millimetre models the count is divided by 1000, so 100000
                                 // shows as 100.
-                                lblPrintLength.Text = (iConut / 1000.0).ToString();
+                                lblPrintLength.Text = (count / 1000.0).ToString();
                             }
                             else
                             {
                                 // Integer division by 10 happens before the multiply, which drops
                                 // the last digit. 12345 becomes 1234 * 3 = 3702 and shows as
                                 // 37.02.
-                                iConut = iConut / 10 * 3;
-                                lblPrintLength.Text = (iConut / 100.0f).ToString();
+                                count = count / 10 * 3;
+                                lblPrintLength.Text = (count / 100.0f).ToString();
                             }
 
                             this.lblM.Visible = true;
@@ -1217,9 +1217,9 @@ namespace BRITETO.Printer.FunctionSimple
                 strRecive = printer.GetPrinterAnyInfo(Command.String_IDSN).Replace("\0", "");
             }
 
-            int lenth = 8;
+            int minLength = 8;
             // Both the serial-number layouts below need at least 8 characters.
-            if (strRecive.Length < lenth)
+            if (strRecive.Length < minLength)
             {
                 return MyResources.ReciveDataError;
             }
@@ -1261,35 +1261,35 @@ namespace BRITETO.Printer.FunctionSimple
                 // of 2023: January 1 + 98 days is Sunday April 9, and stepping back 6 days gives
                 // 2023-04-03.
                 dtprod = DateTime.Parse(strYear + "-01-01").AddDays((int.Parse(strWeek) - 1) * 7);
-                string ss = dtprod.DayOfWeek.ToString();
-                int dd = 0;
+                string dayName = dtprod.DayOfWeek.ToString();
+                int daysSinceMonday = 0;
                 // DayOfWeek.ToString() returns the English enum names in every culture, so these
-                // cases match under the Chinese UI as well. dd is the number of days since Monday.
-                switch (ss)
+                // cases match under the Chinese UI as well.
+                switch (dayName)
                 {
                     case "Monday":
-                        dd = 0;
+                        daysSinceMonday = 0;
                         break;
                     case "Tuesday":
-                        dd = 1;
+                        daysSinceMonday = 1;
                         break;
                     case "Wednesday":
-                        dd = 2;
+                        daysSinceMonday = 2;
                         break;
                     case "Thursday":
-                        dd = 3;
+                        daysSinceMonday = 3;
                         break;
                     case "Friday":
-                        dd = 4;
+                        daysSinceMonday = 4;
                         break;
                     case "Saturday":
-                        dd = 5;
+                        daysSinceMonday = 5;
                         break;
                     case "Sunday":
-                        dd = 6;
+                        daysSinceMonday = 6;
                         break;
                 }
-                dtprod = dtprod.AddDays(-dd);
+                dtprod = dtprod.AddDays(-daysSinceMonday);
             }
             return dtprod.ToString("yyyy-MM-dd");
 
